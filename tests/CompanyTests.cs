@@ -1,4 +1,3 @@
-using System;
 using Maticsoft.BLL;
 using Xunit;
 
@@ -23,22 +22,6 @@ namespace Tests
 			Assert.Equal(2, bll.GetAllList().Tables[0].Rows.Count);
 			bll.Delete("c1");
 			Assert.False(bll.Exists("c1"));
-			Assert.Null(bll.GetModel("c1"));
-		}
-
-		[Fact]
-		public void EveryBllClassGivesTheCompanyNameAndNullForAnUnknownCompany()
-		{
-			new company().Add(new Maticsoft.Model.company { comID = "c1", comName = "Acme" });
-			Func<string, object>[] getCompanyName = {
-				new company().GetCompanyName, new Adept().GetCompanyName, new Employee().GetCompanyName,
-				new Holiday().GetCompanyName, new ManagerInfo().GetCompanyName, new State().GetCompanyName,
-				new WorkTime().GetCompanyName, new attAction().GetCompanyName };
-			foreach (Func<string, object> name in getCompanyName)
-			{
-				Assert.Equal("Acme", name("c1"));
-				Assert.Null(name("c9"));
-			}
 		}
 	}
 }

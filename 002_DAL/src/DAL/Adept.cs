@@ -137,7 +137,7 @@ namespace Maticsoft.DAL
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select adeptID,adeptname,adeptDes,comName ");
+			strSql.Append("select adeptID,adeptname,adeptDes,adept.comID,comName ");
 			strSql.Append(" FROM Adept left join company on adept.comId=company.comId ");
 			if(strWhere.Trim()!="")
 			{

@@ -176,7 +176,7 @@ namespace Maticsoft.DAL
         public DataSet GetList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select EmployeeID,EmployeeName,AdeptName,Sex,phone,JoinTime,number ");
+            strSql.Append("select EmployeeID,EmployeeName,employee.AdeptID,AdeptName,Sex,phone,JoinTime,number ");
             strSql.Append(" FROM Employee,adept where employee.adeptid=adept.adeptid ");
             if (strWhere.Trim() != "")
             {

@@ -42,16 +42,18 @@ namespace Maticsoft.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("insert into ManagerInfo(");
-			strSql.Append("ManagerID,Loginname,LoginPwd)");
+			strSql.Append("ManagerID,Loginname,LoginPwd,comID)");
 			strSql.Append(" values (");
-			strSql.Append("@ManagerID,@Loginname,@LoginPwd)");
+			strSql.Append("@ManagerID,@Loginname,@LoginPwd,@comID)");
 			SqlParameter[] parameters = {
 					new SqlParameter("@ManagerID", SqlDbType.Char,10),
 					new SqlParameter("@Loginname", SqlDbType.NVarChar,20),
-					new SqlParameter("@LoginPwd", SqlDbType.NVarChar,20)};
+					new SqlParameter("@LoginPwd", SqlDbType.NVarChar,20),
+					new SqlParameter("@comID", SqlDbType.Char,10)};
 			parameters[0].Value = model.ManagerID;
 			parameters[1].Value = model.Loginname;
 			parameters[2].Value = model.LoginPwd;
+			parameters[3].Value = model.comId;
 
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}

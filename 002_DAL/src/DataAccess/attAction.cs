@@ -126,13 +126,13 @@ namespace Maticsoft.DAL {
 		public DataSet GetList(string strWhere, string comID) {
 			StringBuilder strSql = new StringBuilder();
 			if (strWhere.Trim() != "") {
-				strSql.Append("select distinct actionID,EmployeeName,firsttime,lasttime,stateName,description,adeptName=(select adeptName from adept where adeptid=@adeptid) ");
+				strSql.Append("select distinct actionID,attAction.Employeeid,attAction.stateID,EmployeeName,firsttime,lasttime,stateName,description,adeptName=(select adeptName from adept where adeptid=@adeptid) ");
 				strSql.Append("from attAction,employee,state,adept where attAction.employeeid in (select employee.employeeid from employee where adeptid=@adeptid) ");
 				strSql.Append("and attAction.employeeid=employee.employeeid and attAction.stateid=state.stateid ");
 			}
 			else {
-				strSql.Append("select actionId,EmployeeName,stateName,firsttime,lasttime,description,adeptName from");
-				strSql.Append("(select distinct actionID,EmployeeName,stateid,firsttime,lasttime,description,adeptName=(select adeptName from adept where adeptid=(select adeptid from employee where employee.employeeid=attAction.employeeid)) ");
+				strSql.Append("select actionId,a.Employeeid,a.stateID,EmployeeName,stateName,firsttime,lasttime,description,adeptName from");
+				strSql.Append("(select distinct actionID,attAction.Employeeid,EmployeeName,stateid,firsttime,lasttime,description,adeptName=(select adeptName from adept where adeptid=(select adeptid from employee where employee.employeeid=attAction.employeeid)) ");
 				strSql.Append(" FROM attAction,employee,adept where ");
 				strSql.Append("attAction.employeeid=employee.employeeid and attAction.employeeid in (select employeeid from employee where adeptid in (select adeptid from adept where comid=@comID)) ) as a  left join state ");
 				strSql.Append("on a.stateid=state.stateid");
@@ -155,7 +155,7 @@ namespace Maticsoft.DAL {
 			strSql.Append("(select distinct actionID,EmployeeName,stateid,firsttime,lasttime,description,adeptName=(select adeptName from adept where adeptid=(select adeptid from employee where employee.employeeid=attAction.employeeid)) ");
 			strSql.Append(" FROM attAction,employee,adept where ");
 			strSql.Append("attAction.employeeid=employee.employeeid and attAction.employeeid in (select employeeid from employee where adeptid in (select adeptid from adept where comid=@comID)) ");
-			strSql.Append("and (Convert(nvarchar(20),firsttime) like '%'+convert(nvarchar(10),Datename(month,GetDate())+' '+Datename(day,GetDate())+' '+Datename(year,GetDate()))+'%') ) as a  left join state ");
+			strSql.Append("and (Convert(nvarchar(20),firsttime) like '%'+convert(nvarchar(10),GetDate())+'%') ) as a  left join state ");
 			strSql.Append("on a.stateid=state.stateid");
 			SqlParameter[] parameters = { new SqlParameter("@comID", SqlDbType.NVarChar) };
 			parameters[0].Value = comID ?? "";
