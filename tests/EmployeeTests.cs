@@ -13,6 +13,7 @@ namespace Tests
 		public void EmployeesAreAddedMovedByStaffNumberListedAndDeleted()
 		{
 			new company().Add(new Maticsoft.Model.company { comID = "c1", comName = "Acme" });
+			new Adept().Add(new Maticsoft.Model.Adept { adeptID = "d0", adeptname = "Support", comID = "c2" });
 			new Adept().Add(new Maticsoft.Model.Adept { adeptID = "d1", adeptname = "Sales", comID = "c1" });
 			new Adept().Add(new Maticsoft.Model.Adept { adeptID = "d2", adeptname = "Support", comID = "c1" });
 			Employee bll = new Employee();
@@ -26,6 +27,8 @@ namespace Tests
 			Assert.Equal("555-0101", model.phone);
 			Assert.Equal("Sales", bll.GetModel("e2").AdeptName);
 			Assert.True(bll.ExistsInAdept("d2"));
+			bll.Update(new Maticsoft.Model.Employee { EmployeeName = "Wang Fang", AdeptName = "Nowhere", Sex = "F", JoinTime = new DateTime(2026, 6, 15), number = "n2" });
+			Assert.Equal("Sales", bll.GetModel("e2").AdeptName);
 			Assert.True(bll.Exists("e1"));
 			Assert.Equal("e2", bll.GetList("EmployeeName='Wang Fang'").Tables[0].Rows[0]["EmployeeID"]);
 			Assert.Equal(2, bll.GetListBySearch("", "c1").Tables[0].Rows.Count);

@@ -105,19 +105,11 @@ namespace Maticsoft.DBUtility
 			SqliteConnection connection = new SqliteConnection(connectionString);
 			connection.Open();
 			connection.CreateFunction("GetDate", () => DateTime.Now);
-			connection.CreateFunction("Datename", (string part, DateTime date) =>
-				part.ToLowerInvariant() == "year" ? date.Year.ToString()
-				: part.ToLowerInvariant() == "month" ? date.Month.ToString("00")
-				: date.Day.ToString());
-			connection.CreateFunction("nvarchar", (long n) => n);
-			connection.CreateFunction("Convert", (long n, object value) =>
-			{
-				DateTime date;
-				string text = value is string && DateTime.TryParseExact((string)value, StoredDateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
-					? string.Format(CultureInfo.InvariantCulture, "{0:MM} {1,2} {0:yyyy} {2,2}:{0:mmtt}", date, date.Day, (date.Hour + 11) % 12 + 1)
-					: Convert.ToString(value, CultureInfo.InvariantCulture);
-				return text.Length > n ? text.Substring(0, (int)n) : text;
-			});
+			connection.CreateFunction("Datename", (string part, DateTime? date) =>
+				date == null ? null
+				: part.ToLowerInvariant() == "year" ? date.Value.Year.ToString()
+				: part.ToLowerInvariant() == "month" ? date.Value.Month.ToString("00")
+				: date.Value.Day.ToString());
 			return connection;
 		}
 

@@ -82,7 +82,7 @@ namespace Maticsoft.DAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update Employee set ");
 			strSql.Append("EmployeeName=@EmployeeName,");
-			strSql.Append("AdeptID=(select AdeptId from adept where adeptname=@AdeptName),");
+			strSql.Append("AdeptID=coalesce((select AdeptId from adept where adeptname=@AdeptName and comID=(select comID from adept where adeptID=Employee.AdeptID)),AdeptID),");
 			strSql.Append("Sex=@Sex,");
 			strSql.Append("phone=@phone,");
 			strSql.Append("JoinTime=@JoinTime,");

@@ -155,7 +155,7 @@ namespace Maticsoft.DAL {
 			strSql.Append("(select distinct actionID,EmployeeName,stateid,firsttime,lasttime,description,adeptName=(select adeptName from adept where adeptid=(select adeptid from employee where employee.employeeid=attAction.employeeid)) ");
 			strSql.Append(" FROM attAction,employee,adept where ");
 			strSql.Append("attAction.employeeid=employee.employeeid and attAction.employeeid in (select employeeid from employee where adeptid in (select adeptid from adept where comid=@comID)) ");
-			strSql.Append("and (Convert(nvarchar(20),firsttime) like '%'+convert(nvarchar(10),GetDate())+'%') ) as a  left join state ");
+			strSql.Append("and (Datename(day,firsttime)=Datename(day,GetDate()) and Datename(month,firsttime)=Datename(month,GetDate()) and Datename(year,firsttime)=Datename(year,GetDate())) ) as a  left join state ");
 			strSql.Append("on a.stateid=state.stateid");
 			SqlParameter[] parameters = { new SqlParameter("@comID", SqlDbType.NVarChar) };
 			parameters[0].Value = comID ?? "";
@@ -172,7 +172,7 @@ namespace Maticsoft.DAL {
 			strSql.Append("(select distinct actionID,EmployeeName,stateid,firsttime,lasttime,description,adeptName=(select adeptName from adept where adeptid=(select adeptid from employee where employee.employeeid=attAction.employeeid)) ");
 			strSql.Append(" FROM attAction,employee,adept where ");
 			strSql.Append("attAction.employeeid=employee.employeeid and attAction.employeeid in (select employeeid from employee where adeptid in (select adeptid from adept where comid=@comID)) ");
-			strSql.Append("and (Convert(nvarchar(20),firsttime) like '%'+convert(nvarchar(10),Datename(month,GetDate())+' '+'_'+'_'+' '+Datename(year,GetDate()))+'%') ) as a  left join state ");
+			strSql.Append("and (Datename(month,firsttime)=Datename(month,GetDate()) and Datename(year,firsttime)=Datename(year,GetDate())) ) as a  left join state ");
 			strSql.Append("on a.stateid=state.stateid");
 			SqlParameter[] parameters = { new SqlParameter("@comID", SqlDbType.NVarChar) };
 			parameters[0].Value = comID ?? "";
