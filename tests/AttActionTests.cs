@@ -80,8 +80,10 @@ namespace Tests
 			Record("e1", today.AddDays(-1), "s2");
 			Record("e1", today.AddDays(-40), "s1");
 			Record("e2", today, "s1");
+			Record("e1", today.AddYears(-5), "s1");
 
 			Assert.Equal(new[] { 1, 4 }, Ids(bll.GetListByDay("c1")));
+			Assert.DoesNotContain(5, Ids(bll.GetListByMonth("c1")));
 			Assert.DoesNotContain(3, Ids(bll.GetListByMonth("c1")));
 			Assert.Equal(new[] { 1, 2 }, Ids(bll.GetListByAdeptAndDay("d1", today.AddDays(-2), today.AddHours(1))));
 			Assert.Equal(new[] { 2 }, Ids(bll.GetListByState("s2", "c1")));
