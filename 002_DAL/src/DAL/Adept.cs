@@ -87,7 +87,7 @@ namespace Maticsoft.DAL
 			for (int i = 0; i < list.Count; i++)
 			{
 				string name = "@adeptId" + i.ToString();
-				parameters.Add(new SqlParameter(name, (object)list[i].ToString()));
+				parameters.Add(new SqlParameter(name, list[i].ToString()));
 				if (i == list.Count - 1)
 				{
 					strSql.Append(name);
